@@ -1,0 +1,20 @@
+// Stand-in for Unity (not Unity): an axis-aligned box by center and size.
+namespace UnityEngine
+{
+    public partial struct Bounds
+    {
+        public Bounds(Vector3 center, Vector3 size)
+        {
+            this.center = center;
+            this.size = size;
+        }
+
+        public Vector3 center { get; set; }
+        public Vector3 size { get; set; }
+        public Vector3 extents { get { return size * 0.5f; } }
+        public Vector3 min { get { return center - extents; } }
+        public Vector3 max { get { return center + extents; } }
+
+        public override string ToString() { return "Center: " + center + ", Extents: " + extents; }
+    }
+}
