@@ -14,6 +14,7 @@ namespace UnityEngine
         public static void PlayFrames(int frames, float deltaTime = 1f / 60f)
         {
             Initialize();
+            Application.isPlaying = true;
             for (int f = 0; f < frames; ++f)
             {
                 Time.deltaTime = deltaTime;
