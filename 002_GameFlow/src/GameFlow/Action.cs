@@ -1,7 +1,7 @@
 /*
  * Base of every action. The executor calls Setup once, then FirstStep on the first frame and Step
  * on each later frame until Finished returns true. An action that only overrides Execute runs it
- * in FirstStep and is finished at once.
+ * in FirstStep and is finished at once; one that only overrides Step runs it there once.
  */
 using UnityEngine;
 
@@ -32,6 +32,7 @@ namespace GameFlow
 
         public virtual void Execute()
         {
+            Step();
         }
 
         /// <summary>

@@ -26,7 +26,9 @@ namespace GameFlow
         [SerializeField]
         private Variable _indirection;
 
+        [SerializeField]
         private object _value;
+        [SerializeField]
         private Type _type = typeof(string);
 
         public string id { get { return _id; } set { _id = value; } }
@@ -105,5 +107,32 @@ namespace GameFlow
         public void SetToggleValue(bool value) { Set(value, DataType.Toggle, typeof(bool)); }
         public void SetTagValue(string value) { Set(value, DataType.Tag, typeof(string)); }
         public void SetLayerValue(int value) { Set(value, DataType.Layer, typeof(int)); }
+
+        public string GetValueAsJSON()
+        {
+            return ToJSON(_value);
+        }
+
+        /// <summary>
+        /// A value as JSON: numbers and booleans bare, vectors, rects, colors, quaternions and
+        /// bounds as objects of their fields, objects by name, anything else as a quoted string.
+        /// </summary>
+        internal static string ToJSON(object value)
+        {
+            Func<float, string> n = f => f.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            if (value == null || (value is UnityEngine.Object && (UnityEngine.Object)value == null)) return "null";
+            if (value is bool) return (bool)value ? "true" : "false";
+            if (value is int) return ((int)value).ToString(System.Globalization.CultureInfo.InvariantCulture);
+            if (value is float) return n((float)value);
+            if (value is Vector2) { Vector2 v = (Vector2)value; return "{\"x\":" + n(v.x) + ",\"y\":" + n(v.y) + "}"; }
+            if (value is Vector3) { Vector3 v = (Vector3)value; return "{\"x\":" + n(v.x) + ",\"y\":" + n(v.y) + ",\"z\":" + n(v.z) + "}"; }
+            if (value is Vector4) { Vector4 v = (Vector4)value; return "{\"x\":" + n(v.x) + ",\"y\":" + n(v.y) + ",\"z\":" + n(v.z) + ",\"w\":" + n(v.w) + "}"; }
+            if (value is Quaternion) { Quaternion q = (Quaternion)value; return "{\"x\":" + n(q.x) + ",\"y\":" + n(q.y) + ",\"z\":" + n(q.z) + ",\"w\":" + n(q.w) + "}"; }
+            if (value is Rect) { Rect r = (Rect)value; return "{\"x\":" + n(r.x) + ",\"y\":" + n(r.y) + ",\"width\":" + n(r.width) + ",\"height\":" + n(r.height) + "}"; }
+            if (value is Color) { Color c = (Color)value; return "{\"r\":" + n(c.r) + ",\"g\":" + n(c.g) + ",\"b\":" + n(c.b) + ",\"a\":" + n(c.a) + "}"; }
+            if (value is Bounds) { Bounds b = (Bounds)value; return "{\"center\":" + ToJSON(b.center) + ",\"size\":" + ToJSON(b.size) + "}"; }
+            string text = value is UnityEngine.Object ? ((UnityEngine.Object)value).name : value.ToString();
+            return "\"" + text.Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\n", "\\n") + "\"";
+        }
     }
 }
