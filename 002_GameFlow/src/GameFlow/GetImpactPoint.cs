@@ -50,7 +50,7 @@ namespace GameFlow
 			
 			// ray.length is the maximum cast distance; with no hits the output keeps its previous
 			// value.
-			RaycastHit[] hits = Physics.RaycastAll( r, ray.length, _layers );
+			UnityEngine.RaycastHit[] hits = Physics.RaycastAll( r, ray.length, _layers );
 			
 			if ( hits.Length == 0 ) return;
 			
@@ -74,7 +74,7 @@ namespace GameFlow
 			
 			UnityEngine.Ray r = ray.ToUnityRay();
 			
-			RaycastHit[] hits = Physics.RaycastAll( r, ray.length, layers);
+			UnityEngine.RaycastHit[] hits = Physics.RaycastAll( r, ray.length, layers);
 	
 			if (hits.Length == 0) return noImpact;
 			

@@ -41,8 +41,8 @@ namespace GameFlow {
 			// Screen coordinates are pixels measured from the bottom-left corner, so (0, 0) aims
 			// at the lower-left of the view. If the ray hits nothing, the output keeps its
 			// previous value.
-			Ray ray = Camera.main.ScreenPointToRay(new Vector3(position.x, position.y, 0));
-			RaycastHit hit;
+			UnityEngine.Ray ray = Camera.main.ScreenPointToRay(new Vector3(position.x, position.y, 0));
+			UnityEngine.RaycastHit hit;
 			if(Physics.Raycast(ray, out hit)){
 				_output.SetValue(hit.point);
 			}

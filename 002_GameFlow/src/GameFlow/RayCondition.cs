@@ -60,7 +60,7 @@ namespace GameFlow
             UnityEngine.Ray unityRay = ray.ToUnityRay();
             if (unityRay.direction == Vector3.zero) return (_comparison == Comparison.NoCollider) ? true : false;
             // Execute raycast and check for collider intersection
-            RaycastHit[] hits = Physics.RaycastAll(unityRay, ray.length, (int)_layers);
+            UnityEngine.RaycastHit[] hits = Physics.RaycastAll(unityRay, ray.length, (int)_layers);
             bool intersect = (hits.Length > 0);
             return (_comparison == Comparison.AnyCollider) ? intersect : !intersect;
         }
@@ -74,7 +74,7 @@ namespace GameFlow
             if (ray == null) return false;
             UnityEngine.Ray unityRay = ray.ToUnityRay();
             if (unityRay.direction == Vector3.zero) return false;
-            RaycastHit hit;
+            UnityEngine.RaycastHit hit;
             // Collider.Raycast tests only this collider and ignores the layer mask and anything in
             // front of it, so a blocked collider still counts as hit.
             bool intersect = collider.Raycast(unityRay, out hit, ray.length);

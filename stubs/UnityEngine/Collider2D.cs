@@ -1,0 +1,37 @@
+// Stand-in for Unity (not Unity): Collider2D and its shapes; their properties hold what is written.
+namespace UnityEngine
+{
+    public partial class Collider2D : Behaviour
+    {
+        public Rigidbody2D attachedRigidbody { get { return GetComponent<Rigidbody2D>(); } }
+        public Bounds bounds { get { return new Bounds(transform.position + (Vector3)offset, transform.lossyScale); } }
+        public float density { get; set; } = 1f;
+        public bool isTrigger { get; set; }
+        public Vector2 offset { get; set; }
+        public int shapeCount { get { return 1; } }
+        public PhysicsMaterial2D sharedMaterial { get; set; }
+        public bool usedByEffector { get; set; }
+    }
+
+    public partial class BoxCollider2D : Collider2D
+    {
+        public Vector2 size { get; set; } = Vector2.one;
+    }
+
+    public partial class CircleCollider2D : Collider2D
+    {
+        public float radius { get; set; } = 0.5f;
+    }
+
+    public partial class EdgeCollider2D : Collider2D
+    {
+        public Vector2[] points { get; set; } = new Vector2[] { new Vector2(-0.5f, 0f), new Vector2(0.5f, 0f) };
+        public int pointCount { get { return points.Length; } }
+        public int edgeCount { get { return points.Length - 1; } }
+    }
+
+    public partial class PolygonCollider2D : Collider2D
+    {
+        public int pathCount { get; set; } = 1;
+    }
+}
