@@ -1,0 +1,34 @@
+// Stand-in for Unity (not Unity): Slider; value is kept between minValue and maxValue (rounded
+// when wholeNumbers), and normalizedValue is its place in that range from 0 to 1.
+namespace UnityEngine.UI
+{
+    public partial class Slider : Selectable
+    {
+        public enum Direction { LeftToRight, RightToLeft, BottomToTop, TopToBottom }
+
+        float _value;
+
+        public Direction direction { get; set; }
+        public RectTransform fillRect { get; set; }
+        public RectTransform handleRect { get; set; }
+        public float minValue { get; set; }
+        public float maxValue { get; set; } = 1;
+        public bool wholeNumbers { get; set; }
+
+        public float value
+        {
+            get { return _value; }
+            set
+            {
+                float v = Mathf.Clamp(value, minValue, maxValue);
+                _value = wholeNumbers ? (float)System.Math.Round(v) : v;
+            }
+        }
+
+        public float normalizedValue
+        {
+            get { return maxValue == minValue ? 0 : (value - minValue) / (maxValue - minValue); }
+            set { this.value = minValue + (maxValue - minValue) * value; }
+        }
+    }
+}
