@@ -93,10 +93,10 @@ namespace GameFlow
                     
                 case DataType.Rect:
                     Rect r = RectExt.zero;
-                    r.x = Mathf.Clamp(v.rectValue.x, action.maxRectValue.x, action.maxRectValue.x);
-                    r.y = Mathf.Clamp(v.rectValue.y, action.maxRectValue.y, action.maxRectValue.y);
-                    r.width = Mathf.Clamp(v.rectValue.width, action.maxRectValue.width, action.maxRectValue.width);
-                    r.height = Mathf.Clamp(v.rectValue.height, action.maxRectValue.height, action.maxRectValue.height);
+                    r.x = Mathf.Clamp(v.rectValue.x, action.rectValue.x, action.maxRectValue.x);
+                    r.y = Mathf.Clamp(v.rectValue.y, action.rectValue.y, action.maxRectValue.y);
+                    r.width = Mathf.Clamp(v.rectValue.width, action.rectValue.width, action.maxRectValue.width);
+                    r.height = Mathf.Clamp(v.rectValue.height, action.rectValue.height, action.maxRectValue.height);
                     v.rectValue = r;
                     break;
             }
