@@ -20,6 +20,21 @@ namespace GameFlow.Tests
         }
 
         [Fact]
+        public void ActivateGameObjectsInListTurnsOnEachGameObject()
+        {
+            GameObject a = new GameObject("A"), b = new GameObject("B");
+            a.SetActive(false);
+            b.SetActive(false);
+            List list = Set(go.AddComponent<List>(), "_dataType", DataType.Object);
+            list.AddValue(a);
+            list.AddValue(b);
+            Program program = NewProgram();
+            Set(Add<ActivateGameObjectsInList>(program), "_list", list);
+            Play(program);
+            Assert.True(a.activeSelf && b.activeSelf);
+        }
+
+        [Fact]
         public void AddComponentAddsTheNamedTypeAndOutputsIt()
         {
             Program program = NewProgram();

@@ -162,6 +162,20 @@ namespace GameFlow.Tests
         }
 
         [Fact]
+        public void GetWorldPointFromScreenPointHitsWhatIsUnderThePoint()
+        {
+            MainCamera();
+            NewAt(new Vector3(0f, 0f, 10f)).gameObject.AddComponent<BoxCollider>();
+            Variable point = Var(Vector3.one);
+            Run<GetWorldPointFromScreenPoint>(a => { Set(a, "_position", new Vector2(960f, 540f)); Set(a, "_output", point); });
+            Near(new Vector3(0f, 0f, 9.5f), point.vector3Value);
+
+            // Nothing under the corner: the output keeps its value.
+            Run<GetWorldPointFromScreenPoint>(a => { Set(a, "_output", point); });
+            Near(new Vector3(0f, 0f, 9.5f), point.vector3Value);
+        }
+
+        [Fact]
         public void SetOrbitRotationTurnsAroundThePivot()
         {
             go.transform.position = new Vector3(1f, 0f, 0f);
