@@ -8,6 +8,14 @@ namespace UnityEngine
     {
         internal Material() { }
 
+        // The keywords enabled on this material.
+        internal System.Collections.Generic.HashSet<string> keywords = new System.Collections.Generic.HashSet<string>();
+
+        public bool IsKeywordEnabled(string keyword)
+        {
+            return keywords.Contains(keyword);
+        }
+
         public Material(Material source)
         {
             for (System.Type t = GetType(); t != typeof(Object); t = t.BaseType)

@@ -7,5 +7,17 @@ namespace GameFlow
     public abstract class Condition : Block
     {
         public abstract bool Evaluate();
+
+        /// <summary>
+        /// Sets the defaults of a new condition; Unity calls Reset when the editor adds the component.
+        /// </summary>
+        protected virtual void OnReset()
+        {
+        }
+
+        private void Reset()
+        {
+            OnReset();
+        }
     }
 }
