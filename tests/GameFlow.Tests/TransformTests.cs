@@ -176,6 +176,58 @@ namespace GameFlow.Tests
         }
 
         [Fact]
+        public void LookAtTurnsTowardTheTargetOverItsDuration()
+        {
+            Program program = NewProgram();
+            LookAt a = Add<LookAt>(program);
+            Set(a, "_target", go.transform); Set(a, "_lookTarget", NewAt(new Vector3(5f, 0f, 0f)));
+            Play(program, 30);
+            float half = Quaternion.Angle(go.transform.rotation, Quaternion.LookRotation(Vector3.right));
+            Assert.InRange(half, 40f, 50f);
+            Play(program, 40);
+            Near(Vector3.right, go.transform.forward);
+        }
+
+        [Fact]
+        public void LookAtAtVelocityTakesTheTimeTheAngleNeeds()
+        {
+            Program program = NewProgram();
+            LookAt a = Add<LookAt>(program);
+            Set(a, "_target", go.transform); Set(a, "_mode", LookAt.Mode.Velocity); Set(a, "_speed", 45f);
+            Set(a, "_lookTargetType", LookAt.TargetType.Vector3); Set(a, "_lookTargetVar", Var(new Vector3(-5f, 0f, 0f)));
+            Play(program, 60);
+            Vector3 left = new Vector3(-1f, 0f, 0f);
+            Assert.InRange(Quaternion.Angle(go.transform.rotation, Quaternion.LookRotation(left)), 40f, 50f);
+            Play(program, 70);
+            Near(left, go.transform.forward);
+        }
+
+        [Fact]
+        public void GetRandomPositionsAndRotationStayInTheirShapes()
+        {
+            Variable box = Var(), local = Var(), sphere = Var(), rotation = Var(), circle = Var(), local2D = Var();
+            Vector3 max = new Vector3(1f, 2f, 3f);
+            Transform t = NewAt(new Vector3(10f, 0f, 0f));
+            Run<GetRandomPosition>(a => { Set(a, "_max", max); Set(a, "_output", box); });
+            Run<GetRandomPosition>(a => { Set(a, "_space", GetRandomPosition.Space.Local); Set(a, "_transform", t); Set(a, "_max", max); Set(a, "_output", local); });
+            Run<GetRandomPosition>(a => {
+                Set(a, "_space", GetRandomPosition.Space.SphereSurface); Set(a, "_center", Vector3.one); Set(a, "_radius", 2f); Set(a, "_output", sphere);
+            });
+            Run<GetRandomRotation>(a => { Set(a, "_min", Vector3.zero); Set(a, "_maxVar", Var(max)); Set(a, "_output", rotation); });
+            Run<GetRandomPosition2D>(a => {
+                Set(a, "_space", GetRandomPosition2D.Space.Circle); Set(a, "_center", new Vector2(2f, 2f)); Set(a, "_output", circle);
+            });
+            Run<GetRandomPosition2D>(a => { Set(a, "_space", GetRandomPosition2D.Space.Local); Set(a, "_transform", t); Set(a, "_output", local2D); });
+            Assert.True(Within(box.GetValue(Vector3.one * 9f), Vector3.zero, max));
+            Assert.True(Within(local.GetValue(Vector3.zero), new Vector3(10f, 0f, 0f), new Vector3(11f, 2f, 3f)));
+            Assert.InRange(Vector3.Distance(sphere.GetValue(Vector3.zero), Vector3.one), 1.999f, 2.001f);
+            Assert.True(Within(rotation.GetValue(Vector3.one * 9f), Vector3.zero, max));
+            Assert.InRange(Vector2.Distance(circle.GetValue(Vector2.zero), new Vector2(2f, 2f)), 0f, 1f);
+            Vector2 p = local2D.GetValue(Vector2.zero);
+            Assert.InRange(p.x, 10f, 11f); Assert.InRange(p.y, 0f, 1f);
+        }
+
+        [Fact]
         public void SetOrbitRotationTurnsAroundThePivot()
         {
             go.transform.position = new Vector3(1f, 0f, 0f);
