@@ -24,7 +24,33 @@ namespace UnityEngine
 
         // Half the height of the view at distance 1.
         float halfHeight { get { return (float)System.Math.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad); } }
-        float aspect { get { return pixelWidth / pixelHeight; } }
+        public float aspect { get { return pixelWidth / pixelHeight; } }
+
+        // Settings that hold what is written; nothing is rendered.
+        public RenderingPath renderingPath { get; set; } = RenderingPath.UsePlayerSettings;
+        public RenderingPath actualRenderingPath { get { return renderingPath == RenderingPath.UsePlayerSettings ? RenderingPath.Forward : renderingPath; } }
+        public Color backgroundColor { get; set; }
+        public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
+        public int cullingMask { get; set; } = -1;
+        public float depth { get; set; }
+        public DepthTextureMode depthTextureMode { get; set; }
+        public int eventMask { get; set; } = -1;
+        public float farClipPlane { get; set; } = 1000f;
+        public float nearClipPlane { get; set; } = 0.3f;
+        public bool hdr { get; set; }
+        public bool layerCullSpherical { get; set; }
+        public bool orthographic { get; set; }
+        public float orthographicSize { get; set; } = 5f;
+        public Rect rect { get; set; } = new Rect(0f, 0f, 1f, 1f);
+        // The normalized rect scaled to the screen's pixels.
+        public Rect pixelRect { get { return new Rect(rect.x * Screen.width, rect.y * Screen.height, rect.width * Screen.width, rect.height * Screen.height); } }
+        public float stereoConvergence { get; set; } = 10f;
+        public bool stereoEnabled { get; set; }
+        public float stereoSeparation { get; set; } = 0.022f;
+        public RenderTexture targetTexture { get; set; }
+        public TransparencySortMode transparencySortMode { get; set; }
+        public bool useOcclusionCulling { get; set; } = true;
+        public Vector3 velocity { get; set; }
 
         // Pixels from the bottom-left corner; z is the distance in front of the camera.
         public Vector3 WorldToScreenPoint(Vector3 position)

@@ -32,6 +32,7 @@ namespace UnityEngine
         }
 
         public int childCount { get { return children.Count; } }
+        public bool hasChanged { get; set; }
 
         public Transform GetChild(int index)
         {

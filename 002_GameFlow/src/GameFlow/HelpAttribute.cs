@@ -17,5 +17,10 @@ namespace GameFlow
             this.language = language;
             this.text = text;
         }
+
+        // Some classes pass a third argument, always null; it is accepted and not kept.
+        public HelpAttribute(string language, string text, object unused) : this(language, text)
+        {
+        }
     }
 }

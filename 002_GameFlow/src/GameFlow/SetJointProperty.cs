@@ -296,7 +296,7 @@ namespace GameFlow
         /// </summary>
         [SerializeField] private Quaternion _quaternionValue;
         /// <summary>
-        /// Read by the AngularY, AngularZ, X, Y and Z motion cases.
+        /// Read by the AngularX, AngularY, AngularZ, X, Y and Z motion cases.
         /// </summary>
         [SerializeField] private ConfigurableJointMotion _motionValue = ConfigurableJointMotion.Locked; // config - motion
         /// <summary>
@@ -793,7 +793,7 @@ namespace GameFlow
                         configJoint.angularXLimitSpring = spring;
                         break;
                     case ConfigJointProperty.AngularXMotion:
-                        configJoint.angularXMotion = (ConfigurableJointMotion) _valueVar.GetValue(_floatValue);
+                        configJoint.angularXMotion = (ConfigurableJointMotion) _valueVar.GetValue(_motionValue);
                         break;
                     case ConfigJointProperty.AngularYLimit_Bounciness:
                         // The first use of the shared SoftJointLimit local. The angular Z, high

@@ -1,0 +1,5 @@
+// Stand-in for Unity (not Unity): RenderingPath, how a camera renders.
+namespace UnityEngine
+{
+    public enum RenderingPath { UsePlayerSettings = -1, VertexLit = 0, Forward = 1, DeferredLighting = 2, DeferredShading = 3 }
+}
