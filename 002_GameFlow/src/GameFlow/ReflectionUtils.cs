@@ -1,5 +1,6 @@
 /*
- * Reflection helpers: the methods a target can be asked to run, and a property read by name.
+ * Reflection helpers: the methods a target can be asked to run, and a property read by name;
+ * both look up through RuntimeReflection.reflector.
  */
 using System;
 using System.Reflection;
@@ -20,7 +21,7 @@ namespace GameFlow
             }
             BindingFlags flags = BindingFlags.Instance | BindingFlags.Public;
             if (declaredOnly) flags |= BindingFlags.DeclaredOnly;
-            return Array.FindAll(target.GetType().GetMethods(flags), m => !m.IsSpecialName);
+            return Array.FindAll(RuntimeReflection.reflector.GetMethods(target.GetType(), flags), m => !m.IsSpecialName);
         }
 
         /// <summary>
@@ -29,7 +30,7 @@ namespace GameFlow
         /// </summary>
         public static object GetPropertyValue(Type type, object target, string propertyName)
         {
-            PropertyInfo property = type.GetProperty(propertyName, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+            PropertyInfo property = RuntimeReflection.reflector.GetProperty(type, propertyName);
             return property != null ? property.GetValue(target, null) : null;
         }
     }
