@@ -19,8 +19,8 @@ namespace UnityEngine
             }
         }
 
-        public float pixelWidth { get { return Screen.width; } }
-        public float pixelHeight { get { return Screen.height; } }
+        public float pixelWidth { get { return pixelRect.width; } }
+        public float pixelHeight { get { return pixelRect.height; } }
 
         // Half the height of the view at distance 1.
         float halfHeight { get { return (float)System.Math.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad); } }
@@ -52,20 +52,20 @@ namespace UnityEngine
         public bool useOcclusionCulling { get; set; } = true;
         public Vector3 velocity { get; set; }
 
-        // Pixels from the bottom-left corner; z is the distance in front of the camera.
+        // Pixels from the screen's bottom-left corner; z is the distance in front of the camera.
         public Vector3 WorldToScreenPoint(Vector3 position)
         {
             Vector3 v = Quaternion.Inverse(transform.rotation) * (position - transform.position);
             float h = halfHeight * v.z;
-            return new Vector3((v.x / (h * aspect) * 0.5f + 0.5f) * pixelWidth,
-                               (v.y / h * 0.5f + 0.5f) * pixelHeight, v.z);
+            return new Vector3((v.x / (h * aspect) * 0.5f + 0.5f) * pixelWidth + pixelRect.x,
+                               (v.y / h * 0.5f + 0.5f) * pixelHeight + pixelRect.y, v.z);
         }
 
         public Vector3 ScreenToWorldPoint(Vector3 position)
         {
             float h = halfHeight * position.z;
-            Vector3 v = new Vector3((position.x / pixelWidth - 0.5f) * 2f * h * aspect,
-                                    (position.y / pixelHeight - 0.5f) * 2f * h, position.z);
+            Vector3 v = new Vector3(((position.x - pixelRect.x) / pixelWidth - 0.5f) * 2f * h * aspect,
+                                    ((position.y - pixelRect.y) / pixelHeight - 0.5f) * 2f * h, position.z);
             return transform.position + transform.rotation * v;
         }
 

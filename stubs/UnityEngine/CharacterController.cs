@@ -1,5 +1,5 @@
 // Stand-in for Unity (not Unity): CharacterController. Its shape and settings hold what is
-// written; isGrounded, velocity and collisionFlags stay at rest since no Move is simulated.
+// written, and its bounds are the box around its capsule; isGrounded, velocity and collisionFlags stay at rest since no Move is simulated.
 namespace UnityEngine
 {
     [System.Flags]
@@ -21,5 +21,10 @@ namespace UnityEngine
         public float stepOffset { get; set; } = 0.3f;
         public Vector3 velocity { get; internal set; }
         public float skinWidth { get; set; } = 0.08f;
+
+        public override Bounds bounds
+        {
+            get { return new Bounds(transform.TransformPoint(center), Vector3.Scale(new Vector3(2 * radius, height, 2 * radius), transform.lossyScale)); }
+        }
     }
 }

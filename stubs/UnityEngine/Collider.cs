@@ -1,5 +1,5 @@
 // Stand-in for Unity (not Unity): Collider. Raycast intersects the ray with the world box of its
-// bounds (slab test); no physics engine runs.
+// bounds (slab test); boxes and spheres test their own shape. No physics engine runs.
 namespace UnityEngine
 {
     public partial class Collider : Behaviour
@@ -10,22 +10,29 @@ namespace UnityEngine
 
         public virtual bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
         {
-            hitInfo = new RaycastHit();
             Bounds b = bounds;
+            return Slab(ray, ray.origin, ray.direction, b.min, b.max, maxDistance, out hitInfo);
+        }
+
+        // The slab test of the ray (origin and direction given in the box's space) against the box
+        // min..max; the hit's point and distance are measured along the world ray.
+        internal bool Slab(Ray ray, Vector3 origin, Vector3 direction, Vector3 min, Vector3 max, float maxDistance, out RaycastHit hitInfo)
+        {
+            hitInfo = new RaycastHit();
             float near = 0f, far = maxDistance;
-            Vector3 normal = -ray.direction;
+            Vector3 normal = -direction;
             for (int i = 0; i < 3; i++)
             {
-                float o = i == 0 ? ray.origin.x : i == 1 ? ray.origin.y : ray.origin.z;
-                float d = i == 0 ? ray.direction.x : i == 1 ? ray.direction.y : ray.direction.z;
-                float min = i == 0 ? b.min.x : i == 1 ? b.min.y : b.min.z;
-                float max = i == 0 ? b.max.x : i == 1 ? b.max.y : b.max.z;
+                float o = i == 0 ? origin.x : i == 1 ? origin.y : origin.z;
+                float d = i == 0 ? direction.x : i == 1 ? direction.y : direction.z;
+                float lo = i == 0 ? min.x : i == 1 ? min.y : min.z;
+                float hi = i == 0 ? max.x : i == 1 ? max.y : max.z;
                 if (System.Math.Abs(d) < 1e-8f)
                 {
-                    if (o < min || o > max) return false;
+                    if (o < lo || o > hi) return false;
                     continue;
                 }
-                float t1 = (min - o) / d, t2 = (max - o) / d;
+                float t1 = (lo - o) / d, t2 = (hi - o) / d;
                 if (t1 > t2) { float t = t1; t1 = t2; t2 = t; }
                 if (t1 > near)
                 {
@@ -35,11 +42,18 @@ namespace UnityEngine
                 if (t2 < far) far = t2;
                 if (near > far) return false;
             }
-            hitInfo.point = ray.GetPoint(near);
-            hitInfo.normal = normal;
-            hitInfo.distance = near;
-            hitInfo.collider = this;
+            hitInfo = Hit(ray, near, normal);
             return true;
+        }
+
+        internal RaycastHit Hit(Ray ray, float distance, Vector3 normal)
+        {
+            RaycastHit hit = new RaycastHit();
+            hit.point = ray.GetPoint(distance);
+            hit.normal = normal;
+            hit.distance = distance;
+            hit.collider = this;
+            return hit;
         }
     }
 }

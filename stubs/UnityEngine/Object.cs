@@ -73,7 +73,7 @@ namespace UnityEngine
         }
 
         // Clones a GameObject with its children and components: their serialized fields (public or
-        // [SerializeField]) are copied, and references into the cloned hierarchy point to the clones.
+        // [SerializeField], and every field of this stand-in's own components) are copied, and references into the cloned hierarchy point to the clones.
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {
             GameObject source = (GameObject)original;
@@ -119,11 +119,11 @@ namespace UnityEngine
 
         static void CopyFields(Object from, Object to, Dictionary<Object, Object> map)
         {
-            for (System.Type t = from.GetType(); t != typeof(Behaviour) && t != typeof(Component); t = t.BaseType)
+            for (System.Type t = from.GetType(); t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component); t = t.BaseType)
             {
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (f.IsInitOnly || !(f.IsPublic || f.IsDefined(typeof(SerializeField), false))) continue;
+                    if (f.IsInitOnly || !(f.IsPublic || f.IsDefined(typeof(SerializeField), false) || t.Assembly == typeof(Object).Assembly)) continue;
                     f.SetValue(to, Remapped(f.GetValue(from), map));
                 }
             }

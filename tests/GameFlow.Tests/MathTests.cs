@@ -170,6 +170,8 @@ namespace GameFlow.Tests
             SphereCollider sphere = new GameObject("Sphere").AddComponent<SphereCollider>();
             sphere.center = new Vector3(0, 5, 0);
             sphere.radius = 1f;
+            sphere.transform.localScale = new Vector3(1, 3, 1);
+            float farthest = 0f;
             for (int i = 0; i < 20; i++)
             {
                 Variable inBox = Var(), inSphere = Var();
@@ -179,8 +181,12 @@ namespace GameFlow.Tests
                 // The box's long local x axis (2 units once scaled) lies along world y after the turn.
                 Assert.InRange(p.x, 9.89f, 10.11f);
                 Assert.InRange(p.y, -1.01f, 1.01f);
-                Assert.True(Vector3.Distance((Vector3)inSphere.GetValue(), new Vector3(0, 5, 0)) <= 1.0001f);
+                // The radius is scaled by the largest scale component; the center by the object's scale.
+                float d = Vector3.Distance((Vector3)inSphere.GetValue(), new Vector3(0, 15, 0));
+                Assert.True(d <= 3.0001f);
+                farthest = System.Math.Max(farthest, d);
             }
+            Assert.True(farthest > 1f);
         }
 
         [Fact]

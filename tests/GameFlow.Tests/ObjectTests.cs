@@ -88,6 +88,9 @@ namespace GameFlow.Tests
             health.SetValue(7);
             Variable pointer = original.AddComponent<Variable>();
             Set(pointer, "_indirection", health);
+            BoxCollider box = original.AddComponent<BoxCollider>();
+            box.size = new Vector3(2, 3, 4); box.center = new Vector3(0, 1, 0);
+            original.AddComponent<Rigidbody>().mass = 5;
 
             Program program = NewProgram();
             Variable output = Var();
@@ -106,6 +109,9 @@ namespace GameFlow.Tests
             Variable[] vars = copy.GetComponents<Variable>();
             Assert.Equal(7, vars[0].intValue);
             Assert.Same(vars[0], vars[1].indirection);
+            Assert.Equal(new Vector3(2, 3, 4), copy.GetComponent<BoxCollider>().size);
+            Assert.Equal(new Vector3(0, 1, 0), copy.GetComponent<BoxCollider>().center);
+            Assert.Equal(5, copy.GetComponent<Rigidbody>().mass);
             Assert.True(copy.activeSelf);
         }
 

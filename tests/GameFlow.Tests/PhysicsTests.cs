@@ -194,6 +194,46 @@ namespace GameFlow.Tests
             Set(g, "_source", e); Set(g, "_edgeProperty", GetCollider2DProperty.EdgeProperty.EdgeCount); Set(g, "_output", o);
             Play(p);
             Assert.Equal(3, o.intValue);
+
+            BoxCollider2D box = new GameObject("Box2D").AddComponent<BoxCollider2D>();
+            box.transform.position = new Vector3(1, 1, 0); box.size = new Vector2(2, 3);
+            CircleCollider2D circle = go.AddComponent<CircleCollider2D>(); circle.radius = 0.75f;
+            Variable b = Var(), c = Var();
+            p = NewProgram();
+            g = Add<GetCollider2DProperty>(p); Set(g, "_source", box); Set(g, "_boxProperty", GetCollider2DProperty.BoxProperty.Bounds); Set(g, "_output", b);
+            g = Add<GetCollider2DProperty>(p); Set(g, "_source", circle); Set(g, "_circleProperty", GetCollider2DProperty.CircleProperty.Bounds); Set(g, "_output", c);
+            Play(p);
+            Assert.Equal(new Bounds(new Vector3(1, 1, 0), new Vector3(2, 3, 0)), b.GetValue());
+            Assert.Equal(new Vector3(1.5f, 1.5f, 0), ((Bounds)c.GetValue()).size);
+        }
+
+        [Fact]
+        public void RaycastsMeetSpheresAndTurnedBoxesByTheirShape()
+        {
+            GameObject s = new GameObject("Sphere"); s.transform.position = new Vector3(3, 0, 0);
+            s.AddComponent<SphereCollider>().radius = 1f;
+            Variable impact = Var(), count = Var();
+            GameFlow.Ray r = go.AddComponent<GameFlow.Ray>();
+            r.origin = new Vector3(0, 0.8f, 0); r.direction = Vector3.right; r.length = 10f;
+            Program p = NewProgram();
+            GetImpactPoint i = Add<GetImpactPoint>(p); Set(i, "_ray", r); Set(i, "_layers", (LayerMask)65531); Set(i, "_output", impact);
+            Play(p);
+            Assert.Equal(new Vector3(2.4f, 0.8f, 0), impact.vector3Value);
+
+            // 1.27 from the center of a unit sphere, within its bounds: the ray passes beside it.
+            r.origin = new Vector3(0, 0.9f, 0.9f);
+            p = NewProgram();
+            GetRaycastHitsCount c = Add<GetRaycastHitsCount>(p); Set(c, "_ray", r); Set(c, "_layers", (LayerMask)65531); Set(c, "_output", count);
+            Play(p);
+            Assert.Equal(0, count.intValue);
+
+            // A unit box turned 45 degrees about y is met at its nearest edge.
+            Box(new Vector3(0, 0, 3)).transform.rotation = Quaternion.Euler(0, 45, 0);
+            r.origin = Vector3.zero; r.direction = Vector3.forward;
+            p = NewProgram();
+            i = Add<GetImpactPoint>(p); Set(i, "_ray", r); Set(i, "_layers", (LayerMask)65531); Set(i, "_output", impact);
+            Play(p);
+            Assert.Equal(3 - 0.5f * (float)System.Math.Sqrt(2), impact.vector3Value.z, 3);
         }
     }
 }

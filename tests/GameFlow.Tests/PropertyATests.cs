@@ -190,9 +190,9 @@ namespace GameFlow.Tests
         public void GetScrollbarPropertyReadsValueAndSteps()
         {
             Scrollbar s = go.AddComponent<Scrollbar>();
-            s.value = 0.75f; s.numberOfSteps = 4;
-            Assert.Equal(0.75f, Read<GetScrollbarProperty>(s, GetScrollbarProperty.Property.Value));
-            Assert.Equal(4, Read<GetScrollbarProperty>(s, GetScrollbarProperty.Property.NumberOfSteps));
+            s.value = 0.3f; s.numberOfSteps = 5;
+            Assert.Equal(0.25f, Read<GetScrollbarProperty>(s, GetScrollbarProperty.Property.Value));
+            Assert.Equal(5, Read<GetScrollbarProperty>(s, GetScrollbarProperty.Property.NumberOfSteps));
         }
 
         [Fact]
@@ -367,6 +367,9 @@ namespace GameFlow.Tests
             Assert.Equal(20f, s.maxValue);
             Assert.Equal(8f, s.value);
             Assert.True(s.wholeNumbers);
+            // A new range keeps the value within it.
+            Run<SetSliderProperty>("_target", s, "_property", SetSliderProperty.Property.MaxValue, "_maxValueValue", 3f);
+            Assert.Equal(3f, s.value);
         }
     }
 }

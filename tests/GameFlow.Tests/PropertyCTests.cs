@@ -95,12 +95,13 @@ namespace GameFlow.Tests
         public void GetCameraPropertyReadsSettings()
         {
             Camera c = go.AddComponent<Camera>();
-            c.depth = 3f; c.rect = new Rect(0f, 0f, 0.5f, 1f);
+            c.depth = 3f; c.rect = new Rect(0.5f, 0f, 0.5f, 1f);
             object Get(GetCameraProperty.Property p) => Run<GetCameraProperty>("_target", c, "_property", p, "_output", Var());
             Assert.Equal(3f, Get(GetCameraProperty.Property.Depth));
-            Assert.Equal((float)Screen.width, Get(GetCameraProperty.Property.PixelWidth));
-            Assert.Equal(new Rect(0f, 0f, 0.5f, 1f), Get(GetCameraProperty.Property.Rect));
-            Assert.Equal(new Rect(0f, 0f, Screen.width * 0.5f, Screen.height), Get(GetCameraProperty.Property.PixelRect));
+            Assert.Equal(Screen.width * 0.5f, Get(GetCameraProperty.Property.PixelWidth));
+            Assert.Equal(Screen.width * 0.5f / Screen.height, Get(GetCameraProperty.Property.Aspect));
+            Assert.Equal(new Rect(0.5f, 0f, 0.5f, 1f), Get(GetCameraProperty.Property.Rect));
+            Assert.Equal(new Rect(Screen.width * 0.5f, 0f, Screen.width * 0.5f, Screen.height), Get(GetCameraProperty.Property.PixelRect));
         }
 
         [Fact]
@@ -118,7 +119,9 @@ namespace GameFlow.Tests
         public void GetCharacterControllerPropertyReadsShape()
         {
             CharacterController cc = go.AddComponent<CharacterController>();
-            cc.height = 1.8f; cc.center = new Vector3(0f, 0.9f, 0f);
+            cc.height = 1.8f; cc.center = new Vector3(0f, 0.9f, 0f); cc.radius = 0.3f;
+            go.transform.position = new Vector3(1f, 0f, 2f);
+            Assert.Equal(new Bounds(new Vector3(1f, 0.9f, 2f), new Vector3(0.6f, 1.8f, 0.6f)), Read<GetCharacterControllerProperty>(cc, GetCharacterControllerProperty.Property.Bounds));
             Assert.Equal(1.8f, Read<GetCharacterControllerProperty>(cc, GetCharacterControllerProperty.Property.Height));
             Assert.Equal(new Vector3(0f, 0.9f, 0f), Read<GetCharacterControllerProperty>(cc, GetCharacterControllerProperty.Property.Center));
             Assert.Equal(false, Read<GetCharacterControllerProperty>(cc, GetCharacterControllerProperty.Property.IsGrounded));

@@ -159,6 +159,11 @@ namespace GameFlow.Tests
             Run<SetPositionFromScreenPoint>(a => { Set(a, "_target", go.transform); Set(a, "_screenPosition", new Vector2(1920f, 540f)); });
             Near(new Vector3(1920f, 540f, 10f), Camera.main.WorldToScreenPoint(go.transform.position));
             Assert.True(go.transform.position.x > 10f);
+
+            // A camera on the right half of the screen counts its points from the screen's corner.
+            Camera.main.rect = new Rect(0.5f, 0f, 0.5f, 1f);
+            Run<GetScreenPointFromWorldPoint>(a => { Set(a, "_position", new Vector3(0f, 0f, 10f)); Set(a, "_output", screen); });
+            Near(new Vector2(1440f, 540f), screen.vector2Value);
         }
 
         [Fact]

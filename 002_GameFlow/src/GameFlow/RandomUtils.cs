@@ -30,7 +30,7 @@ namespace GameFlow
 
         public static Vector3 GetRandomPointInCollider(SphereCollider collider)
         {
-            float radius = collider.radius * collider.transform.lossyScale.x;
+            float radius = collider.bounds.extents.x;
             return collider.transform.TransformPoint(collider.center) + Random.insideUnitSphere * radius;
         }
 

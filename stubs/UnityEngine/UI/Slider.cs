@@ -1,5 +1,6 @@
 // Stand-in for Unity (not Unity): Slider; value is kept between minValue and maxValue (rounded
-// when wholeNumbers), and normalizedValue is its place in that range from 0 to 1.
+// when wholeNumbers), also when those change; normalizedValue is its place in that range from
+// 0 to 1.
 namespace UnityEngine.UI
 {
     public partial class Slider : Selectable
@@ -7,13 +8,16 @@ namespace UnityEngine.UI
         public enum Direction { LeftToRight, RightToLeft, BottomToTop, TopToBottom }
 
         float _value;
+        float _minValue;
+        float _maxValue = 1;
+        bool _wholeNumbers;
 
         public Direction direction { get; set; }
         public RectTransform fillRect { get; set; }
         public RectTransform handleRect { get; set; }
-        public float minValue { get; set; }
-        public float maxValue { get; set; } = 1;
-        public bool wholeNumbers { get; set; }
+        public float minValue { get { return _minValue; } set { _minValue = value; this.value = _value; } }
+        public float maxValue { get { return _maxValue; } set { _maxValue = value; this.value = _value; } }
+        public bool wholeNumbers { get { return _wholeNumbers; } set { _wholeNumbers = value; this.value = _value; } }
 
         public float value
         {
