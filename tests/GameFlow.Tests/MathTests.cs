@@ -7,15 +7,6 @@ namespace GameFlow.Tests
 {
     public class MathTests : Scene
     {
-        // Adds an action with its fields set (name, value pairs), plays one frame and returns the printed text.
-        string Run<T>(params object[] fields) where T : Action
-        {
-            Program program = NewProgram();
-            T action = Add<T>(program);
-            for (int i = 0; i < fields.Length; i += 2) Set(action, (string)fields[i], fields[i + 1]);
-            return Play(program);
-        }
-
         [Fact]
         public void ConcatenateStringsJoinsTwoStrings()
         {
@@ -62,7 +53,10 @@ namespace GameFlow.Tests
         public void SetSubstringWarnsOnInvalidIndexAndKeepsString()
         {
             Variable text = Var("abc");
-            string log = Run<SetSubstring>("_newString", "X", "_atIndex", 3, "_variable", text);
+            Program program = NewProgram();
+            SetSubstring set = Add<SetSubstring>(program);
+            Set(set, "_newString", "X"); Set(set, "_atIndex", 3); Set(set, "_variable", text);
+            string log = Play(program);
             Assert.Contains("Set Substring > Invalid Index.", log);
             Assert.Equal("abc", text.GetValue());
         }

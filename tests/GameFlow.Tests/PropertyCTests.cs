@@ -20,25 +20,9 @@ namespace GameFlow.Tests
             public float speed { get; set; }
         }
 
-        // Adds one action of type T to a new program, sets its fields from name/value pairs and
-        // plays one frame; returns what the output variable (if any) then holds.
-        object Run<T>(params object[] fields) where T : Action
-        {
-            Program program = NewProgram();
-            T action = Add<T>(program);
-            Variable output = null;
-            for (int i = 0; i < fields.Length; i += 2)
-            {
-                if ((string)fields[i] == "_output") output = (Variable)fields[i + 1];
-                Set(action, (string)fields[i], fields[i + 1]);
-            }
-            Play(program);
-            return output == null ? null : output.GetValue();
-        }
-
         object Read<T>(Component source, object property) where T : Action
         {
-            return Run<T>("_source", source, "_property", property, "_output", Var());
+            return RunForOutput<T>("_source", source, "_property", property, "_output", Var());
         }
 
         [Fact]
@@ -56,7 +40,7 @@ namespace GameFlow.Tests
         public void GetLightPropertyWithoutLightLeavesOutput()
         {
             Variable output = Var(7);
-            Run<GetLightProperty>("_property", GetLightProperty.Property.Range, "_output", output);
+            RunForOutput<GetLightProperty>("_property", GetLightProperty.Property.Range, "_output", output);
             Assert.Equal(7, output.GetValue());
         }
 
@@ -83,9 +67,9 @@ namespace GameFlow.Tests
         public void SetAndGetProjectorPropertyRoundTrip()
         {
             Projector p = go.AddComponent<Projector>();
-            Run<SetProjectorProperty>("_target", p, "_property", SetProjectorProperty.Property.FieldOfView, "_fieldOfViewValue", 35f);
-            Run<SetProjectorProperty>("_target", p, "_property", SetProjectorProperty.Property.IgnoreLayers, "_ignoreLayersValue", (LayerMask)6);
-            Run<SetProjectorProperty>("_target", p, "_property", SetProjectorProperty.Property.Orthographic, "_valueVar", Var(true));
+            RunForOutput<SetProjectorProperty>("_target", p, "_property", SetProjectorProperty.Property.FieldOfView, "_fieldOfViewValue", 35f);
+            RunForOutput<SetProjectorProperty>("_target", p, "_property", SetProjectorProperty.Property.IgnoreLayers, "_ignoreLayersValue", (LayerMask)6);
+            RunForOutput<SetProjectorProperty>("_target", p, "_property", SetProjectorProperty.Property.Orthographic, "_valueVar", Var(true));
             Assert.Equal(35f, Read<GetProjectorProperty>(p, GetProjectorProperty.Property.FieldOfView));
             Assert.Equal(6, Read<GetProjectorProperty>(p, GetProjectorProperty.Property.IgnoreLayers));
             Assert.Equal(true, Read<GetProjectorProperty>(p, GetProjectorProperty.Property.Orthographic));
@@ -96,7 +80,7 @@ namespace GameFlow.Tests
         {
             Camera c = go.AddComponent<Camera>();
             c.depth = 3f; c.rect = new Rect(0.5f, 0f, 0.5f, 1f);
-            object Get(GetCameraProperty.Property p) => Run<GetCameraProperty>("_target", c, "_property", p, "_output", Var());
+            object Get(GetCameraProperty.Property p) => RunForOutput<GetCameraProperty>("_target", c, "_property", p, "_output", Var());
             Assert.Equal(3f, Get(GetCameraProperty.Property.Depth));
             Assert.Equal(Screen.width * 0.5f, Get(GetCameraProperty.Property.PixelWidth));
             Assert.Equal(Screen.width * 0.5f / Screen.height, Get(GetCameraProperty.Property.Aspect));
@@ -109,10 +93,10 @@ namespace GameFlow.Tests
         {
             Camera c = go.AddComponent<Camera>();
             c.depth = 4f;
-            Assert.Equal(4f, Run<GetCameraProperty>("_targetVar", Var(c), "_property", GetCameraProperty.Property.Depth, "_output", Var()));
+            Assert.Equal(4f, RunForOutput<GetCameraProperty>("_targetVar", Var(c), "_property", GetCameraProperty.Property.Depth, "_output", Var()));
             Camera other = new GameObject("Other").AddComponent<Camera>();
             other.depth = 9f;
-            Assert.Equal(9f, Run<GetCameraProperty>("_target", other, "_targetVar", Var(c), "_property", GetCameraProperty.Property.Depth, "_output", Var()));
+            Assert.Equal(9f, RunForOutput<GetCameraProperty>("_target", other, "_targetVar", Var(c), "_property", GetCameraProperty.Property.Depth, "_output", Var()));
         }
 
         [Fact]
@@ -143,19 +127,19 @@ namespace GameFlow.Tests
         {
             Target t = go.AddComponent<Target>();
             t.count = 5; t.mood = Mood.Sleepy; t.speed = 2f;
-            Assert.Equal(5, Run<GetScriptProperty>("_target", t, "_property", "count", "_output", Var()));
-            Assert.Equal(Mood.Sleepy, Run<GetScriptProperty>("_target", t, "_property", "mood", "_output", Var()));
+            Assert.Equal(5, RunForOutput<GetScriptProperty>("_target", t, "_property", "count", "_output", Var()));
+            Assert.Equal(Mood.Sleepy, RunForOutput<GetScriptProperty>("_target", t, "_property", "mood", "_output", Var()));
             // A C# property is not a field, so the output keeps its value.
-            Assert.Equal(1, Run<GetScriptProperty>("_target", t, "_property", "speed", "_output", Var(1)));
+            Assert.Equal(1, RunForOutput<GetScriptProperty>("_target", t, "_property", "speed", "_output", Var(1)));
         }
 
         [Fact]
         public void SetScriptPropertyWritesByFieldType()
         {
             Target t = go.AddComponent<Target>();
-            Run<SetScriptProperty>("_target", t, "_property", "count", "_intValue", 8, "_floatValue", 3f);
-            Run<SetScriptProperty>("_target", t, "_property", "mood", "_enumIntValue", 1);
-            Run<SetScriptProperty>("_target", t, "_propertyVar", Var("offset"), "_vector3Value", new Vector3(1f, 2f, 3f));
+            RunForOutput<SetScriptProperty>("_target", t, "_property", "count", "_intValue", 8, "_floatValue", 3f);
+            RunForOutput<SetScriptProperty>("_target", t, "_property", "mood", "_enumIntValue", 1);
+            RunForOutput<SetScriptProperty>("_target", t, "_propertyVar", Var("offset"), "_vector3Value", new Vector3(1f, 2f, 3f));
             Assert.Equal(8, t.count);
             Assert.Equal(Mood.Angry, t.mood);
             Assert.Equal(new Vector3(1f, 2f, 3f), t.offset);

@@ -10,17 +10,6 @@ namespace GameFlow.Tests
 {
     public class PropertyDTests : Scene
     {
-        // Adds one action of type T to a new program, sets its fields from name/value pairs and
-        // plays one frame.
-        T Run<T>(params object[] fields) where T : Action
-        {
-            Program program = NewProgram();
-            T action = Add<T>(program);
-            for (int i = 0; i < fields.Length; i += 2) Set(action, (string)fields[i], fields[i + 1]);
-            Play(program);
-            return action;
-        }
-
         [Fact]
         public void SurfaceEffector2DPropertiesAreSetAndReadBack()
         {
