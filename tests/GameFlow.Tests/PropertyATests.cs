@@ -9,14 +9,6 @@ namespace GameFlow.Tests
 {
     public class PropertyATests : Scene
     {
-        // Runs a Get action of type T for one property and returns what it wrote.
-        object Read<T>(Component source, object property) where T : Action
-        {
-            Variable output = Var();
-            Run<T>("_source", source, "_property", property, "_output", output);
-            return output.GetValue();
-        }
-
         [Fact]
         public void GetAudioEchoFilterPropertyReadsSettings()
         {

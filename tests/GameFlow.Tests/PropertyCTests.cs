@@ -20,11 +20,6 @@ namespace GameFlow.Tests
             public float speed { get; set; }
         }
 
-        object Read<T>(Component source, object property) where T : Action
-        {
-            return RunForOutput<T>("_source", source, "_property", property, "_output", Var());
-        }
-
         [Fact]
         public void GetLightPropertyReadsSettings()
         {
