@@ -16,10 +16,10 @@ namespace GameFlow.Tests
             SpriteRenderer r = go.AddComponent<SpriteRenderer>();
             Sprite sprite = new Sprite();
             Color red = new Color(1, 0, 0, 1);
-            RunForOutput<SetSpriteRendererProperty>("_target", r, "_property", SetSpriteRendererProperty.Property.Color, "_colorValue", red);
-            RunForOutput<SetSpriteRendererProperty>("_target", r, "_property", SetSpriteRendererProperty.Property.Sprite, "_valueVar", Var(sprite));
-            RunForOutput<SetSpriteRendererProperty>("_target", r, "_property", SetSpriteRendererProperty.Property.ShadowCastingMode, "_valueVar", Var(ShadowCastingMode.TwoSided));
-            RunForOutput<SetSpriteRendererProperty>("_target", r, "_property", SetSpriteRendererProperty.Property.SortingOrder, "_sortingOrderValue", 2);
+            Run<SetSpriteRendererProperty>("_target", r, "_property", SetSpriteRendererProperty.Property.Color, "_colorValue", red);
+            Run<SetSpriteRendererProperty>("_target", r, "_property", SetSpriteRendererProperty.Property.Sprite, "_valueVar", Var(sprite));
+            Run<SetSpriteRendererProperty>("_target", r, "_property", SetSpriteRendererProperty.Property.ShadowCastingMode, "_valueVar", Var(ShadowCastingMode.TwoSided));
+            Run<SetSpriteRendererProperty>("_target", r, "_property", SetSpriteRendererProperty.Property.SortingOrder, "_sortingOrderValue", 2);
             Assert.Equal(red, RunForOutput<GetSpriteRendererProperty>("_source", r, "_property", GetSpriteRendererProperty.Property.Color, "_output", Var()));
             Assert.Same(sprite, RunForOutput<GetSpriteRendererProperty>("_source", r, "_property", GetSpriteRendererProperty.Property.Sprite, "_output", Var()));
             Assert.Equal(ShadowCastingMode.TwoSided, RunForOutput<GetSpriteRendererProperty>("_source", r, "_property", GetSpriteRendererProperty.Property.ShadowCastingMode, "_output", Var()));
@@ -31,7 +31,7 @@ namespace GameFlow.Tests
         {
             SpriteRenderer r = go.AddComponent<SpriteRenderer>();
             r.sprite = new Sprite();
-            RunForOutput<SetSpriteRendererProperty>("_target", r, "_property", SetSpriteRendererProperty.Property.Sprite, "_valueVar", Var(new Texture()));
+            Run<SetSpriteRendererProperty>("_target", r, "_property", SetSpriteRendererProperty.Property.Sprite, "_valueVar", Var(new Texture()));
             Assert.Null(r.sprite);
         }
 
@@ -104,10 +104,10 @@ namespace GameFlow.Tests
         {
             Skybox sky = go.AddComponent<Skybox>();
             Material m = new Material();
-            RunForOutput<SetSkyboxProperty>("_target", sky, "_valueVar", Var(m));
+            Run<SetSkyboxProperty>("_target", sky, "_valueVar", Var(m));
             Assert.Same(m, sky.material);
             Assert.Same(m, RunForOutput<GetSkyboxProperty>("_source", sky, "_output", Var()));
-            RunForOutput<SetSkyboxProperty>("_target", sky, "_valueVar", Var(new Texture()));
+            Run<SetSkyboxProperty>("_target", sky, "_valueVar", Var(new Texture()));
             Assert.Null(sky.material);
         }
 
@@ -151,9 +151,9 @@ namespace GameFlow.Tests
         {
             SkinnedMeshRenderer r = go.AddComponent<SkinnedMeshRenderer>();
             Transform bone = new GameObject("Hip").transform;
-            RunForOutput<SetSkinnedMeshRendererProperty>("_target", r, "_property", SetSkinnedMeshRendererProperty.Property.Quality, "_valueVar", Var(SkinQuality.Bone2));
-            RunForOutput<SetSkinnedMeshRendererProperty>("_target", r, "_property", SetSkinnedMeshRendererProperty.Property.RootBone, "_valueVar", Var(bone.gameObject));
-            RunForOutput<SetSkinnedMeshRendererProperty>("_target", r, "_enabledValue", false);
+            Run<SetSkinnedMeshRendererProperty>("_target", r, "_property", SetSkinnedMeshRendererProperty.Property.Quality, "_valueVar", Var(SkinQuality.Bone2));
+            Run<SetSkinnedMeshRendererProperty>("_target", r, "_property", SetSkinnedMeshRendererProperty.Property.RootBone, "_valueVar", Var(bone.gameObject));
+            Run<SetSkinnedMeshRendererProperty>("_target", r, "_enabledValue", false);
             Assert.False(r.enabled);
             Assert.Equal(SkinQuality.Bone2, RunForOutput<GetSkinnedMeshRendererProperty>("_source", r, "_property", GetSkinnedMeshRendererProperty.Property.Quality, "_output", Var()));
             Assert.Same(bone, RunForOutput<GetSkinnedMeshRendererProperty>("_source", r, "_property", GetSkinnedMeshRendererProperty.Property.RootBone, "_output", Var()));

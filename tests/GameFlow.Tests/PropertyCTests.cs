@@ -35,7 +35,7 @@ namespace GameFlow.Tests
         public void GetLightPropertyWithoutLightLeavesOutput()
         {
             Variable output = Var(7);
-            RunForOutput<GetLightProperty>("_property", GetLightProperty.Property.Range, "_output", output);
+            Run<GetLightProperty>("_property", GetLightProperty.Property.Range, "_output", output);
             Assert.Equal(7, output.GetValue());
         }
 
@@ -62,9 +62,9 @@ namespace GameFlow.Tests
         public void SetAndGetProjectorPropertyRoundTrip()
         {
             Projector p = go.AddComponent<Projector>();
-            RunForOutput<SetProjectorProperty>("_target", p, "_property", SetProjectorProperty.Property.FieldOfView, "_fieldOfViewValue", 35f);
-            RunForOutput<SetProjectorProperty>("_target", p, "_property", SetProjectorProperty.Property.IgnoreLayers, "_ignoreLayersValue", (LayerMask)6);
-            RunForOutput<SetProjectorProperty>("_target", p, "_property", SetProjectorProperty.Property.Orthographic, "_valueVar", Var(true));
+            Run<SetProjectorProperty>("_target", p, "_property", SetProjectorProperty.Property.FieldOfView, "_fieldOfViewValue", 35f);
+            Run<SetProjectorProperty>("_target", p, "_property", SetProjectorProperty.Property.IgnoreLayers, "_ignoreLayersValue", (LayerMask)6);
+            Run<SetProjectorProperty>("_target", p, "_property", SetProjectorProperty.Property.Orthographic, "_valueVar", Var(true));
             Assert.Equal(35f, Read<GetProjectorProperty>(p, GetProjectorProperty.Property.FieldOfView));
             Assert.Equal(6, Read<GetProjectorProperty>(p, GetProjectorProperty.Property.IgnoreLayers));
             Assert.Equal(true, Read<GetProjectorProperty>(p, GetProjectorProperty.Property.Orthographic));
@@ -132,9 +132,9 @@ namespace GameFlow.Tests
         public void SetScriptPropertyWritesByFieldType()
         {
             Target t = go.AddComponent<Target>();
-            RunForOutput<SetScriptProperty>("_target", t, "_property", "count", "_intValue", 8, "_floatValue", 3f);
-            RunForOutput<SetScriptProperty>("_target", t, "_property", "mood", "_enumIntValue", 1);
-            RunForOutput<SetScriptProperty>("_target", t, "_propertyVar", Var("offset"), "_vector3Value", new Vector3(1f, 2f, 3f));
+            Run<SetScriptProperty>("_target", t, "_property", "count", "_intValue", 8, "_floatValue", 3f);
+            Run<SetScriptProperty>("_target", t, "_property", "mood", "_enumIntValue", 1);
+            Run<SetScriptProperty>("_target", t, "_propertyVar", Var("offset"), "_vector3Value", new Vector3(1f, 2f, 3f));
             Assert.Equal(8, t.count);
             Assert.Equal(Mood.Angry, t.mood);
             Assert.Equal(new Vector3(1f, 2f, 3f), t.offset);
