@@ -1,5 +1,6 @@
 // Stand-in for Unity (not Unity): CharacterController. Its shape and settings hold what is
-// written, and its bounds are the box around its capsule; isGrounded, velocity and collisionFlags stay at rest since no Move is simulated.
+// written, and its bounds are the box around its capsule; isGrounded, velocity and
+// collisionFlags stay at rest since no Move is simulated.
 namespace UnityEngine
 {
     [System.Flags]

@@ -73,7 +73,8 @@ namespace UnityEngine
         }
 
         // Clones a GameObject with its children and components: their serialized fields (public or
-        // [SerializeField], and every field of this stand-in's own components) are copied, and references into the cloned hierarchy point to the clones.
+        // [SerializeField], and every field of this stand-in's own components) are copied, and
+        // references into the cloned hierarchy point to the clones.
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {
             GameObject source = (GameObject)original;

@@ -7,26 +7,23 @@ namespace UnityEngine
         public Vector3 center { get; set; }
         public float radius { get; set; } = 0.5f;
 
-        float worldRadius
+        public override Bounds bounds
         {
             get
             {
                 Vector3 s = transform.lossyScale;
-                return radius * System.Math.Max(System.Math.Abs(s.x), System.Math.Max(System.Math.Abs(s.y), System.Math.Abs(s.z)));
+                float r = radius * System.Math.Max(System.Math.Abs(s.x), System.Math.Max(System.Math.Abs(s.y), System.Math.Abs(s.z)));
+                return new Bounds(transform.TransformPoint(center), new Vector3(2 * r, 2 * r, 2 * r));
             }
-        }
-
-        public override Bounds bounds
-        {
-            get { float r = worldRadius; return new Bounds(transform.TransformPoint(center), new Vector3(2 * r, 2 * r, 2 * r)); }
         }
 
         // Where the ray first meets the sphere; at its origin when it starts inside.
         public override bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
         {
             hitInfo = new RaycastHit();
-            Vector3 c = transform.TransformPoint(center);
-            float r = worldRadius;
+            Bounds sphere = bounds;
+            Vector3 c = sphere.center;
+            float r = sphere.extents.x;
             Vector3 m = ray.origin - c;
             float b = Vector3.Dot(m, ray.direction), q = Vector3.Dot(m, m) - r * r;
             if (q > 0 && (b > 0 || b * b < q)) return false;
