@@ -19,12 +19,12 @@ namespace UnityEngine
             }
         }
 
-        public float pixelWidth { get { return pixelRect.width; } }
-        public float pixelHeight { get { return pixelRect.height; } }
+        public int pixelWidth { get { return (int)pixelRect.width; } }
+        public int pixelHeight { get { return (int)pixelRect.height; } }
 
         // Half the height of the view at distance 1.
         float halfHeight { get { return (float)System.Math.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad); } }
-        public float aspect { get { return pixelWidth / pixelHeight; } }
+        public float aspect { get { return pixelRect.width / pixelRect.height; } }
 
         // Settings that hold what is written; nothing is rendered.
         public RenderingPath renderingPath { get; set; } = RenderingPath.UsePlayerSettings;

@@ -1,5 +1,6 @@
 // Stand-in for Unity (not Unity): Physics, the global settings and ray casts against the enabled
-// colliders of active GameObjects in the scene, nearest first.
+// colliders of active GameObjects in the scene. As in Unity, RaycastAll's hits come in no set
+// order (here: the scene's order).
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -22,14 +23,14 @@ namespace UnityEngine
                     if (c.enabled && c.Raycast(ray, out hit, maxDistance)) hits.Add(hit);
                 }
             }
-            hits.Sort((a, b) => a.distance.CompareTo(b.distance));
             return hits.ToArray();
         }
 
         public static bool Raycast(Ray ray, out RaycastHit hitInfo)
         {
             RaycastHit[] hits = RaycastAll(ray, float.PositiveInfinity, -5);
-            hitInfo = hits.Length > 0 ? hits[0] : new RaycastHit();
+            hitInfo = new RaycastHit();
+            foreach (RaycastHit hit in hits) if (hitInfo.collider == null || hit.distance < hitInfo.distance) hitInfo = hit;
             return hits.Length > 0;
         }
     }

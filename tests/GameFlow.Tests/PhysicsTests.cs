@@ -143,13 +143,17 @@ namespace GameFlow.Tests
             GameObject near = Box(new Vector3(0, 0, 5)); near.transform.position = new Vector3(0, 0, 5);
             near.transform.localScale = new Vector3(1, 1, 1);
             Box(new Vector3(0, 0, 3)); Box(new Vector3(0, 0, 20));
-            Variable count = Var(), impact = Var();
+            Variable count = Var(), impact = Var(), world = Var();
             GetRaycastHitsCount c = Add<GetRaycastHitsCount>(p); Set(c, "_ray", r); Set(c, "_layers", (LayerMask)65531); Set(c, "_output", count);
             GetImpactPoint i = Add<GetImpactPoint>(p); Set(i, "_ray", r); Set(i, "_layers", (LayerMask)65531); Set(i, "_output", impact);
             Set(i, "_space", Space.Self);
+            i = Add<GetImpactPoint>(p); Set(i, "_ray", r); Set(i, "_layers", (LayerMask)65531); Set(i, "_output", world);
             Play(p);
             Assert.Equal(2, count.intValue);
             Assert.Equal(new Vector3(0, 0, -0.5f), impact.vector3Value); // nearest box at z=3, local
+            // The box at z=5 comes first in the scene, but the nearest impact is on the one at z=3.
+            Assert.Equal(new Vector3(0, 0, 2.5f), world.vector3Value);
+            Assert.Equal(new Vector3(0, 0, 2.5f), GetImpactPoint.Execute(r, 65531, Space.World, Vector3.zero));
         }
 
         [Fact]
@@ -205,6 +209,10 @@ namespace GameFlow.Tests
             Play(p);
             Assert.Equal(new Bounds(new Vector3(1, 1, 0), new Vector3(2, 3, 0)), b.GetValue());
             Assert.Equal(new Vector3(1.5f, 1.5f, 0), ((Bounds)c.GetValue()).size);
+
+            circle.density = 2f; box.usedByEffector = true;
+            Assert.Equal(2f, RunForOutput<GetCollider2DProperty>("_source", circle, "_circleProperty", GetCollider2DProperty.CircleProperty.Density, "_output", Var()));
+            Assert.Equal(true, RunForOutput<GetCollider2DProperty>("_source", box, "_boxProperty", GetCollider2DProperty.BoxProperty.UsedByEffector, "_output", Var()));
         }
 
         [Fact]

@@ -78,6 +78,7 @@ namespace GameFlow.Tests
             object Get(GetCameraProperty.Property p) => RunForOutput<GetCameraProperty>("_target", c, "_property", p, "_output", Var());
             Assert.Equal(3f, Get(GetCameraProperty.Property.Depth));
             Assert.Equal(Screen.width * 0.5f, Get(GetCameraProperty.Property.PixelWidth));
+            Assert.Equal((float)Screen.height, Get(GetCameraProperty.Property.PixelHeight));
             Assert.Equal(Screen.width * 0.5f / Screen.height, Get(GetCameraProperty.Property.Aspect));
             Assert.Equal(new Rect(0.5f, 0f, 0.5f, 1f), Get(GetCameraProperty.Property.Rect));
             Assert.Equal(new Rect(Screen.width * 0.5f, 0f, Screen.width * 0.5f, Screen.height), Get(GetCameraProperty.Property.PixelRect));

@@ -160,9 +160,9 @@ namespace GameFlow
 				
 				case Property.PixelHeight:
 					// pixelHeight is fetched by name through ReflectionUtils, and the returned
-					// object is cast to float before storing. pixelWidth below follows the same
-					// path.
-					_output.SetValue( (float)ReflectionUtils.GetPropertyValue( typeof(Camera), target, "pixelHeight" ) );
+					// boxed int is unboxed as int and stored as float. pixelWidth below follows
+					// the same path.
+					_output.SetValue( (float)(int)ReflectionUtils.GetPropertyValue( typeof(Camera), target, "pixelHeight" ) );
 					break;
 				
 				// pixelRect is measured in pixels, while rect uses normalized viewport coordinates
@@ -173,7 +173,7 @@ namespace GameFlow
 					break;
 				
 				case Property.PixelWidth:
-					_output.SetValue( (float)ReflectionUtils.GetPropertyValue( typeof(Camera), target, "pixelWidth" ) );
+					_output.SetValue( (float)(int)ReflectionUtils.GetPropertyValue( typeof(Camera), target, "pixelWidth" ) );
 					break;
 				
 				case Property.Rect:

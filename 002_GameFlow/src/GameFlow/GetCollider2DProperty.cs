@@ -155,9 +155,15 @@ public class GetCollider2DProperty : Action, IExecutableInEditor {
         case GetCollider2DProperty.BoxProperty.Bounds:
           _output.SetValue(source.bounds);
           break;
+        case GetCollider2DProperty.BoxProperty.Density:
+          _output.SetValue(source.density);
+          break;
+        case GetCollider2DProperty.BoxProperty.UsedByEffector:
+          _output.SetToggleValue(source.usedByEffector);
+          break;
         case GetCollider2DProperty.BoxProperty.Enabled:
-          // The Enabled and IsTrigger flags go through SetToggleValue, while every other case uses
-          // SetValue.
+          // The Enabled, IsTrigger and UsedByEffector flags go through SetToggleValue, while every
+          // other case uses SetValue.
           _output.SetToggleValue(source.enabled);
           break;
         case GetCollider2DProperty.BoxProperty.IsTrigger:
@@ -194,6 +200,12 @@ public class GetCollider2DProperty : Action, IExecutableInEditor {
         case GetCollider2DProperty.CircleProperty.Bounds:
           _output.SetValue(source.bounds);
           break;
+        case GetCollider2DProperty.CircleProperty.Density:
+          _output.SetValue(source.density);
+          break;
+        case GetCollider2DProperty.CircleProperty.UsedByEffector:
+          _output.SetToggleValue(source.usedByEffector);
+          break;
         case GetCollider2DProperty.CircleProperty.Enabled:
           _output.SetToggleValue(source.enabled);
           break;
@@ -228,6 +240,12 @@ public class GetCollider2DProperty : Action, IExecutableInEditor {
           break;
         case GetCollider2DProperty.EdgeProperty.Bounds:
           _output.SetValue(source.bounds);
+          break;
+        case GetCollider2DProperty.EdgeProperty.Density:
+          _output.SetValue(source.density);
+          break;
+        case GetCollider2DProperty.EdgeProperty.UsedByEffector:
+          _output.SetToggleValue(source.usedByEffector);
           break;
         case GetCollider2DProperty.EdgeProperty.Enabled:
           _output.SetToggleValue(source.enabled);
@@ -267,6 +285,12 @@ public class GetCollider2DProperty : Action, IExecutableInEditor {
           break;
         case GetCollider2DProperty.PolygonProperty.Bounds:
           _output.SetValue(source.bounds);
+          break;
+        case GetCollider2DProperty.PolygonProperty.Density:
+          _output.SetValue(source.density);
+          break;
+        case GetCollider2DProperty.PolygonProperty.UsedByEffector:
+          _output.SetToggleValue(source.usedByEffector);
           break;
         case GetCollider2DProperty.PolygonProperty.Enabled:
           _output.SetToggleValue(source.enabled);

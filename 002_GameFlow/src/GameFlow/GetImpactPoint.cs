@@ -54,6 +54,9 @@ namespace GameFlow
 			
 			if ( hits.Length == 0 ) return;
 			
+			// RaycastAll gives the hits in no set order, so the nearest comes first once sorted.
+			System.Array.Sort( hits, (a, b) => a.distance.CompareTo(b.distance) );
+			
 			Space space = (Space) _spaceVar.GetValue(_space);
 			
 			Vector3 impactPoint = hits[0].point;
@@ -77,6 +80,8 @@ namespace GameFlow
 			UnityEngine.RaycastHit[] hits = Physics.RaycastAll( r, ray.length, layers);
 	
 			if (hits.Length == 0) return noImpact;
+			
+			System.Array.Sort( hits, (a, b) => a.distance.CompareTo(b.distance) );
 			
 			Vector3 impactPoint = hits[0].point;
 			
