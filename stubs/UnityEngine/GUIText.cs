@@ -12,6 +12,7 @@ namespace UnityEngine
         public FontStyle fontStyle { get; set; }
         public float lineSpacing { get; set; } = 1;
         public Material material { get; set; }
+        public Vector2 pixelOffset { get; set; }
         public bool richText { get; set; } = true;
         public int tabSize { get; set; } = 4;
         public string text { get; set; } = "";

@@ -108,6 +108,11 @@ namespace GameFlow.Tests
 
             Assert.Equal(7, target.intValue);
             Assert.Equal("7", json.GetValue());
+
+            // A target that is gone skips the call.
+            Set(set, "_target", null);
+            set.Execute();
+            Assert.Equal(7, target.intValue);
         }
 
         [Fact]

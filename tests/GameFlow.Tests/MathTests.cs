@@ -31,6 +31,11 @@ namespace GameFlow.Tests
             Run<GetSubstring>("_variable", Var("GameFlow"), "_startVar", Var(-3), "_mode", GetSubstring.Mode.ToEnd, "_output", toEnd);
             Assert.Equal("Fl", byLength.GetValue());
             Assert.Equal("GameFlow", toEnd.GetValue());
+            // Past the end: the part up to the end, or "".
+            Run<GetSubstring>("_variable", Var("GameFlow"), "_start", 6, "_length", 5, "_output", byLength);
+            Run<GetSubstring>("_variable", Var("GameFlow"), "_start", 9, "_mode", GetSubstring.Mode.ToEnd, "_output", toEnd);
+            Assert.Equal("ow", byLength.GetValue());
+            Assert.Equal("", toEnd.GetValue());
         }
 
         [Fact]

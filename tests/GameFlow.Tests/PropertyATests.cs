@@ -124,6 +124,9 @@ namespace GameFlow.Tests
             Assert.Equal("Score", output.GetValue());
             Run<GetGUITextProperty>("_target", t, "_property", GetGUITextProperty.Property.FontSize, "_output", output);
             Assert.Equal(20, output.GetValue());
+            t.pixelOffset = new Vector2(3, 4);
+            Run<GetGUITextProperty>("_target", t, "_property", GetGUITextProperty.Property.PixelOffset, "_output", output);
+            Assert.Equal(new Vector2(3, 4), output.GetValue());
         }
 
         [Fact]

@@ -135,6 +135,8 @@ namespace GameFlow.Tests
             Assert.Equal(3000, RunForOutput<GetMaterialProperty>("_sourceVar", Var(m), "_property", GetMaterialProperty.Property.RenderQueue, "_output", Var()));
             Assert.Equal(new Color(0, 1, 0, 1), RunForOutput<GetMaterialProperty>("_source", m, "_property", GetMaterialProperty.Property.NamedColor, "_propertyName", "_Color", "_output", Var()));
             Assert.Same(tex, RunForOutput<GetMaterialProperty>("_source", m, "_property", GetMaterialProperty.Property.NamedTexture, "_textureNameVar", Var("_MainTex"), "_output", Var()));
+            m.tags["RenderType"] = "Opaque";
+            Assert.Equal("Opaque", RunForOutput<GetMaterialProperty>("_source", m, "_property", GetMaterialProperty.Property.NamedTag, "_propertyName", "RenderType", "_output", Var()));
         }
 
         [Fact]
@@ -157,6 +159,8 @@ namespace GameFlow.Tests
             Assert.False(r.enabled);
             Assert.Equal(SkinQuality.Bone2, RunForOutput<GetSkinnedMeshRendererProperty>("_source", r, "_property", GetSkinnedMeshRendererProperty.Property.Quality, "_output", Var()));
             Assert.Same(bone, RunForOutput<GetSkinnedMeshRendererProperty>("_source", r, "_property", GetSkinnedMeshRendererProperty.Property.RootBone, "_output", Var()));
+            r.lightProbeUsage = UnityEngine.Rendering.LightProbeUsage.Off;
+            Assert.Equal(UnityEngine.Rendering.LightProbeUsage.Off, RunForOutput<GetSkinnedMeshRendererProperty>("_source", r, "_property", GetSkinnedMeshRendererProperty.Property.LightProbeUsage, "_output", Var()));
         }
 
         [Fact]

@@ -135,6 +135,13 @@ namespace GameFlow.Tests
                 Set(a, "_center", go.transform); Set(a, "_radius", 2f); Set(a, "_angle", 90f); Set(a, "_output", output);
             });
             Near(new Vector3(3f, 0f, 0f), output.vector3Value);
+
+            // In Self space the offset turns with the center: (2, 0, 0) becomes (0, 0, -2).
+            go.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
+            Run<GetRadialOffset>(a => {
+                Set(a, "_center", go.transform); Set(a, "_radius", 2f); Set(a, "_angle", 90f); Set(a, "_space", Space.Self); Set(a, "_output", output);
+            });
+            Near(new Vector3(1f, 0f, -2f), output.vector3Value);
         }
 
         [Fact]
@@ -191,6 +198,16 @@ namespace GameFlow.Tests
             Assert.InRange(half, 40f, 50f);
             Play(program, 40);
             Near(Vector3.right, go.transform.forward);
+
+            // A run that ended at once, for want of a look target, does not cut the next one short.
+            go.transform.rotation = Quaternion.identity;
+            Set(a, "_lookTarget", null);
+            program.enabled = false;
+            Play(program);
+            Set(a, "_lookTarget", NewAt(new Vector3(5f, 0f, 0f)));
+            program.enabled = false;
+            Play(program, 30);
+            Assert.InRange(Quaternion.Angle(go.transform.rotation, Quaternion.LookRotation(Vector3.right)), 40f, 50f);
         }
 
         [Fact]
@@ -205,6 +222,16 @@ namespace GameFlow.Tests
             Assert.InRange(Quaternion.Angle(go.transform.rotation, Quaternion.LookRotation(left)), 40f, 50f);
             Play(program, 70);
             Near(left, go.transform.forward);
+
+            // The angle is the turned object's own: from (5, 0, 0) the origin lies 90 degrees left.
+            Transform other = NewAt(new Vector3(5f, 0f, 0f));
+            go.transform.position = new Vector3(0f, 0f, -20f);
+            program = NewProgram();
+            a = Add<LookAt>(program);
+            Set(a, "_target", other); Set(a, "_mode", LookAt.Mode.Velocity); Set(a, "_speed", 45f);
+            Set(a, "_lookTargetType", LookAt.TargetType.Vector3); Set(a, "_lookTargetVar", Var(Vector3.zero));
+            Play(program, 60);
+            Assert.InRange(Quaternion.Angle(other.rotation, Quaternion.LookRotation(left)), 40f, 50f);
         }
 
         [Fact]
@@ -278,6 +305,12 @@ namespace GameFlow.Tests
             go.transform.parent = parent;
             Run<SetPosition>(a => { Set(a, "_target", go.transform); Set(a, "_position", Vector3.one); Set(a, "_space", Space.Self); });
             Near(new Vector3(11f, 1f, 1f), go.transform.position);
+
+            // Relative in Self space moves along the parent's axes: local x is world -z here.
+            parent.rotation = Quaternion.Euler(0f, 90f, 0f);
+            Vector3 before = go.transform.position;
+            Run<SetPosition>(a => { Set(a, "_target", go.transform); Set(a, "_position", Vector3.right); Set(a, "_relative", true); Set(a, "_space", Space.Self); });
+            Near(before + new Vector3(0f, 0f, -1f), go.transform.position);
         }
 
         [Fact]

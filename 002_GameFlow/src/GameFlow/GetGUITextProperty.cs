@@ -109,6 +109,10 @@ namespace GameFlow
 				_output.SetValue(target.material);
 				break;
 				
+			case Property.PixelOffset:
+				_output.SetValue(target.pixelOffset);
+				break;
+				
 			case Property.RichText:
 				_output.SetValue(target.richText);
 				break;

@@ -167,8 +167,9 @@ namespace GameFlow
                     }
 
                     // A name the shader does not declare also ends Execute, so the output is never
-                    // overwritten with a value for a missing property.
-                    if (!source.HasProperty(propertyName))
+                    // overwritten with a value for a missing property. Tags are not properties, so
+                    // NamedTag skips this check.
+                    if (_property != Property.NamedTag && !source.HasProperty(propertyName))
                     {
                         return;
                     }

@@ -117,13 +117,13 @@ namespace GameFlow
 					break;
 			}
 
-			// Adds the center's world position to the offset.
-			offset += this.center.position;
-
-			// In Self space, the point computed above is also passed through the center's
-			// TransformPoint.
+			// In Self space, the offset is taken in the center's local space by TransformPoint;
+			// otherwise the center's world position is added to it.
 			if(space == Space.Self) {
 				offset = center.TransformPoint(offset);
+			}
+			else {
+				offset += this.center.position;
 			}
 
 			_output.SetValue(offset);

@@ -177,6 +177,10 @@ namespace GameFlow
         case Property.UpdateWhenOffscreen:
           _output.SetValue (source.updateWhenOffscreen);
           break;
+
+        case Property.LightProbeUsage:
+          _output.SetValue (source.lightProbeUsage);
+          break;
       }
     }
   }

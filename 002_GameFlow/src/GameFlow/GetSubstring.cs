@@ -39,11 +39,11 @@ namespace GameFlow
             if (_variable == null || _output == null)
                 return;
 
+            string text = _variable.GetValue(string.Empty);
             int start = _startVar.GetValue(_start);
-            // Negative starts are raised to 0, but there is no upper limit. Substring throws
-            // ArgumentOutOfRangeException when start exceeds the string's length.
-            if (start < 0)
-                start = 0;
+            // Negative starts are raised to 0, and starts past the end are lowered to the
+            // string's length, which gives "".
+            start = Mathf.Clamp(start, 0, text.Length);
 
             switch (_mode)
             {
@@ -53,14 +53,14 @@ namespace GameFlow
                     if (length < 0)
                         length = 0;
 
-                    // For "GameFlow" with start 4 and length 4, the result is "Flow". Here start +
-                    // length must also stay within the string.
-                    _output.SetValue(_variable.GetValue(string.Empty).Substring(start, length));
+                    // For "GameFlow" with start 4 and length 4, the result is "Flow". A length
+                    // past the end gives the part up to the end.
+                    _output.SetValue(text.Substring(start, System.Math.Min(length, text.Length - start)));
                     break;
                 case Mode.ToEnd:
                     // Ignores the length setting. For "GameFlow", start 4 gives "Flow" and start 8
                     // gives "".
-                    _output.SetValue(_variable.GetValue(string.Empty).Substring(start));
+                    _output.SetValue(text.Substring(start));
                     break;
             }
         }

@@ -50,9 +50,10 @@ namespace GameFlow {
 			}
 
             // string.Insert counts from zero, so inserting "X" at 2 into "abcd" gives "abXcd". An
-            // index below 0 or past the length throws ArgumentOutOfRangeException, and null text
+            // index below 0 or past the length is moved to the start or the end, and null text
             // throws ArgumentNullException.
-            output.SetValue(output.GetValue(string.Empty).Insert(index, text));
+            string value = output.GetValue(string.Empty);
+            output.SetValue(value.Insert(Mathf.Clamp(index, 0, value.Length), text));
 		}
 	}
 }

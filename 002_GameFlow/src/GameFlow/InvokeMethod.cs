@@ -188,9 +188,10 @@ namespace GameFlow
         {
             Component newTarget = this.target;
             // A new target is accepted only if its type is the old target's type or derives from
-            // it. Otherwise the call returns early and nothing is invoked.
+            // it. Otherwise, or when the new target is gone, the call returns early and nothing
+            // is invoked.
             if (newTarget != _lastTarget) {
-                if (_lastTarget != null && !_lastTarget.GetType().IsAssignableFrom(newTarget.GetType())) {
+                if (_lastTarget != null && (newTarget == null || !_lastTarget.GetType().IsAssignableFrom(newTarget.GetType()))) {
                     return;
                 }
                 // Refresh then resolves the method and reallocates the argument arrays for the new
@@ -384,14 +385,13 @@ namespace GameFlow
                 }
                 
             } catch (Exception e) {
-                // Each non-null argument whose runtime type is not exactly the declared parameter
-                // type is logged by name with both types. Because equality is exact, a
-                // derived-type argument is reported too. Only when no mismatch is found is the
+                // Each non-null argument that is not an instance of the declared parameter type
+                // is logged by name with both types. Only when no mismatch is found is the
                 // exception itself logged.
                 var parameters = method.GetParameters();
                 bool errorFound = false;
                 for (int i = 0; i < parameters.Length; i++) {
-                    if (parameterValues[i] != null && parameters[i].ParameterType != (parameterValues[i].GetType())) {
+                    if (parameterValues[i] != null && !parameters[i].ParameterType.IsInstanceOfType(parameterValues[i])) {
                         errorFound = true;
                         Log.Error("ERROR: Failed to convert Parameter \"" + StringUtils.SplitCamelCase(parameters[i].Name) + "\"   >>  Expected Type: " + TypeUtils.GetName(parameters[i].ParameterType) + "   >>  Current Type: " + TypeUtils.GetName(parameterValues[i].GetType()));
                     }

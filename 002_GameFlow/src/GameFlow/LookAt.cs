@@ -93,6 +93,7 @@ namespace GameFlow
 
         public override void FirstStep()
         {
+            _finished = false;
             _transform = _targetVar.GetValueAsComponent(_target, typeof(Transform)) as Transform;
             if (_transform == null) {
                 _finished = true;
@@ -146,7 +147,7 @@ namespace GameFlow
 
                 case Mode.Velocity:
                     _startRotation = _transform.rotation;
-                    Quaternion goalRotation = Quaternion.LookRotation(_lookPosition - base.transform.position);
+                    Quaternion goalRotation = Quaternion.LookRotation(_lookPosition - _transform.position);
                     float angle = Quaternion.Angle(_startRotation, goalRotation);
 
                     StartTimer();

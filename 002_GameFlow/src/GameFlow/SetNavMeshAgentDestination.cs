@@ -33,7 +33,7 @@ namespace GameFlow {
         [SerializeField] Variable _destinationVar;
 
         public NavMeshAgent agent {
-            get { return VariableExt.GetValue(_agentVar, _agent) as NavMeshAgent; }
+            get { return VariableExt.GetValueAsComponent(_agentVar, _agent, typeof(NavMeshAgent)) as NavMeshAgent; }
         }
 
         public Transform destinationTransform {

@@ -41,10 +41,13 @@ namespace GameFlow
 
             if (relative)
             {
-                // In relative mode space is ignored, and the scaled offset is added to the world
-                // position. For example, current (5,5,5), position (1,0,0) and multiplier 2 give
-                // (7,5,5) before Masked applies mask.
-                t.position = t.position.Masked(t.position + position * multiplier, mask);
+                // In relative mode the scaled offset is added to the world position, or to the
+                // local position in Self space. For example, current (5,5,5), position (1,0,0)
+                // and multiplier 2 give (7,5,5) before Masked applies mask.
+                if (space == Space.Self)
+                    t.localPosition = t.localPosition.Masked(t.localPosition + position * multiplier, mask);
+                else
+                    t.position = t.position.Masked(t.position + position * multiplier, mask);
             }
             else
             {
