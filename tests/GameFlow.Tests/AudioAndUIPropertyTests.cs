@@ -7,7 +7,7 @@ using Xunit;
 
 namespace GameFlow.Tests
 {
-    public class PropertyATests : Scene
+    public class AudioAndUIPropertyTests : Scene
     {
         [Fact]
         public void GetAudioEchoFilterPropertyReadsSettings()

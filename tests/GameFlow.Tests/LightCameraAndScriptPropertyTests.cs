@@ -7,7 +7,7 @@ using Xunit;
 
 namespace GameFlow.Tests
 {
-    public class PropertyCTests : Scene
+    public class LightCameraAndScriptPropertyTests : Scene
     {
         public enum Mood { Calm, Angry, Sleepy }
 

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace GameFlow.Tests
 {
-    public class PropertyBTests : Scene
+    public class RendererPropertyTests : Scene
     {
         [Fact]
         public void SpriteRendererPropertiesAreSetAndReadBack()

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace GameFlow.Tests
 {
-    public class PropertyDTests : Scene
+    public class EffectorNavigationAndParticlePropertyTests : Scene
     {
         [Fact]
         public void SurfaceEffector2DPropertiesAreSetAndReadBack()

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace GameFlow.Tests
 {
-    public class FlowTests : Scene
+    public class ProgramTests : Scene
     {
         [Fact]
         public void ProgramRunsHelloWorldAndLogMessages()
